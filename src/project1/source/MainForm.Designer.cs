@@ -510,7 +510,7 @@ namespace IxneTia
       this.Name = "MainForm";
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
       this.Text = "IxneTia";
-      this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
+      this.WindowState = System.Windows.Forms.FormWindowState.Normal;
       this.Load += new System.EventHandler(this.mainForm_Load);
       this.Shown += new System.EventHandler(this.mainForm_Shown);
       this.Resize += new System.EventHandler(this.mainForm_Resize);
