@@ -657,6 +657,7 @@ namespace IxneTia
       SaveAppConfigSettings();
 
       _exitApplication = true;
+      notifyIcon.Visible = false;
       Application.Exit();
     }
 
@@ -711,7 +712,10 @@ namespace IxneTia
       MethodInfo mi = t.GetMethod("ShowContextMenu",
                                    BindingFlags.Instance | BindingFlags.NonPublic);
 
-      mi.Invoke(notifyIcon, null);
+      if (mi != null)
+        mi.Invoke(notifyIcon, null);
+      else
+        contextMenuStrip.Show(Cursor.Position);
     }
 
     private void notifyIcon_DoubleClick(object sender, MouseEventArgs e)
