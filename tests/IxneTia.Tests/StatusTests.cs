@@ -29,7 +29,7 @@ namespace IxneTia.Tests
     }
 
     [Test]
-    public void StartPrinting_FromStatusButton_AndStop_FromTrayToggle()
+    public void StartAndStopPrinting_FromTheStatusButton()
     {
       StartWithCapturingEnabled();
       NotifyIcon notifyIcon = Get<NotifyIcon>("notifyIcon");
@@ -44,7 +44,7 @@ namespace IxneTia.Tests
       Assert.That(IconColor(notifyIcon.Icon).ToArgb(), Is.EqualTo(PrintingColor.ToArgb()));
       Assert.That(File.Exists("AppSettings.dat"), Is.True);
 
-      Click("toggleCaptureToolStripMenuItem");
+      Click("captureButton");
 
       Assert.That(Form.Capturing, Is.False);
       Assert.That(Text("captureStatusLabel"), Is.EqualTo("Not Printing to Apex"));

@@ -12,7 +12,7 @@ namespace IxneTia.Tests
     }
 
     [Test]
-    public void TrayClick_OpensMenu_WithToggleOnlyWhileCapturingIsEnabled()
+    public void TrayClick_OpensMenu_WithTheToggleOnlyWhileCapturingIsEnabled()
     {
       Start();
       ContextMenuStrip menu = Get<ContextMenuStrip>("contextMenuStrip");
@@ -29,6 +29,9 @@ namespace IxneTia.Tests
 
       Assert.That(Get<ToolStripMenuItem>("toggleCaptureToolStripMenuItem").Available, Is.True);
       Assert.That(Get<ToolStripMenuItem>("toggleCaptureToolStripMenuItem").Text, Is.EqualTo("Start Printing Claims to Apex"));
+
+      Click("toggleCaptureToolStripMenuItem");
+      Assert.That(Text("captureStatusLabel"), Is.EqualTo("Printing Claims to Apex"));
     }
 
     [Test]
