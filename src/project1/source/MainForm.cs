@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Security;
 using System.Windows.Forms;
 
 using Microsoft.Win32;
@@ -72,16 +73,29 @@ namespace IxneTia
     public MainForm()
     {
       _isFirstRun = false;
-      RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"Software" + "\\" + _manufacturerName, true);
+      RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"Software" + "\\" + _manufacturerName);
       if (regKey != null)
       {
         object val = regKey.GetValue("FirstRun");
         if (val != null)
         {
           _isFirstRun = ((int)val == 1);
-          regKey.SetValue("FirstRun", 0);
         }
         regKey.Close();
+      }
+      if (_isFirstRun)
+      {
+        try
+        {
+          regKey = Registry.LocalMachine.OpenSubKey(@"Software" + "\\" + _manufacturerName, true);
+          regKey.SetValue("FirstRun", 0);
+          regKey.Close();
+        }
+        catch (Exception ex) when (ex is SecurityException || ex is UnauthorizedAccessException)
+        {
+          // a standard user may only read the machine key: leave the first run to one who can clear it
+          _isFirstRun = false;
+        }
       }
       InitializeComponent();
     }
