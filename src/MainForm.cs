@@ -184,7 +184,7 @@ namespace IxneTia
           if (value == true)
           {
             // restore normal printer redirection
-            RedirectApexConnectPrinter();
+            RedirectIxneTiaPrinter();
             captureStatusLabel.Text = NotPrintingMessage;
             captureButton.Enabled = true;
             printersToCaptureCombo.Enabled = true;
@@ -319,7 +319,7 @@ namespace IxneTia
         _balloonWindow.ShowStopping("Stopping Printing to Apex");
       }
 
-      RedirectApexConnectPrinter();
+      RedirectIxneTiaPrinter();
 
       notifyIcon.Icon = Resources.logo;
       captureButton.Text = StartPrintingMessage;
@@ -413,7 +413,7 @@ namespace IxneTia
       return ret;
     }
 
-    private bool RedirectApexConnectPrinter()
+    private bool RedirectIxneTiaPrinter()
     {
       Cursor.Current = Cursors.WaitCursor;
 
@@ -615,7 +615,7 @@ namespace IxneTia
 
       if (CapturingEnabled && (Capturing == false))
       {
-        RedirectApexConnectPrinter();
+        RedirectIxneTiaPrinter();
       }
 
       if (_isFirstRun)
@@ -664,7 +664,7 @@ namespace IxneTia
     {
       if (CapturingEnabled && (Capturing == false))
       {
-        RedirectApexConnectPrinter();
+        RedirectIxneTiaPrinter();
       }
 
       SavePrinterToCapture();
@@ -794,7 +794,7 @@ namespace IxneTia
       // if not currently capturing and change printers, redo the redirection
       if (CapturingEnabled && (Capturing == false))
       {
-        RedirectApexConnectPrinter();
+        RedirectIxneTiaPrinter();
       }
     }
 
