@@ -73,7 +73,7 @@ namespace IxneTia
     public MainForm()
     {
       _isFirstRun = false;
-      RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"Software" + "\\" + _manufacturerName);
+      RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"Software\" + _manufacturerName);
       if (regKey != null)
       {
         object val = regKey.GetValue("FirstRun");
@@ -87,7 +87,7 @@ namespace IxneTia
       {
         try
         {
-          regKey = Registry.LocalMachine.OpenSubKey(@"Software" + "\\" + _manufacturerName, true);
+          regKey = Registry.LocalMachine.OpenSubKey(@"Software\" + _manufacturerName, true);
           regKey.SetValue("FirstRun", 0);
           regKey.Close();
         }
@@ -241,9 +241,7 @@ namespace IxneTia
 
     private void StoreOutputFilePathToApexWinKey(string filePath)
     {
-      RegistryKey regKey = Registry.CurrentUser;
-
-      regKey = regKey.CreateSubKey(_apexWinRegistrySubKey);
+      RegistryKey regKey = Registry.CurrentUser.CreateSubKey(_apexWinRegistrySubKey);
 
       regKey.SetValue("Pdf_Path", captureOutputTextBox.Text, RegistryValueKind.String);
 
@@ -252,19 +250,16 @@ namespace IxneTia
 
     private void StoreOutputFileNameToIxneTiaKey(string filePath)
     {
-      RegistryKey regKey = Registry.CurrentUser;
-
-      regKey = regKey.OpenSubKey(_ixneTiaRegistrySubKey, true);
+      RegistryKey regKey = Registry.CurrentUser.OpenSubKey(_ixneTiaRegistrySubKey, true);
 
       if (regKey == null)
       {
-        regKey = Registry.CurrentUser;
-        regKey = regKey.CreateSubKey(_ixneTiaRegistrySubKey);
+        regKey = Registry.CurrentUser.CreateSubKey(_ixneTiaRegistrySubKey);
       }
 
       if (regKey != null)
       {
-        string outputFile = ((DocumentType).ToString())[0] + "_" + SystemInformation.ComputerName + "_%05d.pdf";
+        string outputFile = DocumentType.ToString()[0] + "_" + SystemInformation.ComputerName + "_%05d.pdf";
 
         regKey.SetValue("OutputFile", Path.Combine(filePath, outputFile));
 
@@ -349,7 +344,7 @@ namespace IxneTia
       }
       _balloonWindow.Top = SystemInformation.WorkingArea.Bottom - _balloonWindow.Height;
       _balloonWindow.Left = SystemInformation.WorkingArea.Right - _balloonWindow.Width;
-      _balloonWindow.Opacity = (transparencyTrackBar.Value) / 100.0;
+      _balloonWindow.Opacity = transparencyTrackBar.Value / 100.0;
     }
 
     private bool StartCapturingPrintJobs()
@@ -482,7 +477,7 @@ namespace IxneTia
         CapturingEnabled = false;
         Capturing = false;
 
-        string fileName = (string)Registry.GetValue(@"HKEY_CURRENT_USER\Software\IxneTia","OutputFile",null);
+        string fileName = (string)Registry.GetValue(@"HKEY_CURRENT_USER\" + _ixneTiaRegistrySubKey, "OutputFile", null);
         captureOutputTextBox.Text = Path.GetDirectoryName(fileName);
 
         Trace.WriteLine("Setting capture text box to " + captureOutputTextBox.Text);
@@ -705,7 +700,7 @@ namespace IxneTia
       transparencyPCT.Text = transparencyTrackBar.Value.ToString() + "%";
       if (_balloonWindow != null)
       {
-        _balloonWindow.Opacity = (transparencyTrackBar.Value) / 100.0;
+        _balloonWindow.Opacity = transparencyTrackBar.Value / 100.0;
       }
     }
 
@@ -721,10 +716,8 @@ namespace IxneTia
 
     private void notifyIcon_Click(object sender, MouseEventArgs e)
     {
-      Type t = typeof(NotifyIcon);
-
-      MethodInfo mi = t.GetMethod("ShowContextMenu",
-                                   BindingFlags.Instance | BindingFlags.NonPublic);
+      MethodInfo mi = typeof(NotifyIcon).GetMethod("ShowContextMenu",
+                                                   BindingFlags.Instance | BindingFlags.NonPublic);
 
       if (mi != null)
         mi.Invoke(notifyIcon, null);
